@@ -15,7 +15,7 @@ namespace CynthTina.Tests
             plugin.SetHost(this);
         }
 
-        public void ReportError(Exception e)
+        void ISitterHost.ReportError(Exception e)
         {
             reported.Add(e);
         }
